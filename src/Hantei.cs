@@ -55,8 +55,7 @@ public class Hantei : MonoBehaviour
 
 	public virtual void enemyAtk(GameObject m_obj)
 	{
-		// A roll of 0 plays no attack, and only the queued idle clip follows.
-		byte ram = (byte) UnityEngine.Random.Range(0, 3);
+		byte ram = (byte) UnityEngine.Random.Range(1, 4);
 		if (ram == 1)
 		{
 			m_obj.animation.Play("punch");
