@@ -56,9 +56,9 @@ public class GameFeatObj : MonoBehaviour
 	public virtual void init_GF()
 	{
 		unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		activity = ((AndroidJavaObject) unityPlayer).GetStatic<AndroidJavaObject>("currentActivity");
+		activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 		plugin = new AndroidJavaClass("jp.basicinc.gamefeat.android.unity.GameFeatUnityPlugin");
-		((AndroidJavaObject) plugin).CallStatic("activateGF", new object[]{ activity, true, true, true});
+		plugin.CallStatic("activateGF", new object[]{ activity, true, true, true});
 	}
 
 	/// <summary>
@@ -67,22 +67,22 @@ public class GameFeatObj : MonoBehaviour
 	/// </summary>
 	public virtual void iconAdVisible()
 	{
-		((AndroidJavaObject) plugin).CallStatic("initIconAd", new object[]{ activity});
-		((AndroidJavaObject) plugin).CallStatic("setIconAd", new object[]{ activity, yoko, tate, yoko, 0});
-		((AndroidJavaObject) plugin).CallStatic("setIconAd", new object[]{ activity, yoko, tate, yoko * 2, 0});
-		((AndroidJavaObject) plugin).CallStatic("setIconAd", new object[]{ activity, yoko, tate, yoko * 3, 0});
-		((AndroidJavaObject) plugin).CallStatic("setIconAd", new object[]{ activity, yoko, tate, yoko * 4, 0});
-		((AndroidJavaObject) plugin).CallStatic("loadIconAd", new object[]{ activity});
+		plugin.CallStatic("initIconAd", new object[]{ activity});
+		plugin.CallStatic("setIconAd", new object[]{ activity, yoko, tate, yoko, 0});
+		plugin.CallStatic("setIconAd", new object[]{ activity, yoko, tate, yoko * 2, 0});
+		plugin.CallStatic("setIconAd", new object[]{ activity, yoko, tate, yoko * 3, 0});
+		plugin.CallStatic("setIconAd", new object[]{ activity, yoko, tate, yoko * 4, 0});
+		plugin.CallStatic("loadIconAd", new object[]{ activity});
 	}
 
 	public virtual void invisibleIconAd()
 	{
-		((AndroidJavaObject) plugin).CallStatic("invisibleIconAd", new object[]{ activity});
+		plugin.CallStatic("invisibleIconAd", new object[]{ activity});
 	}
 
 	public virtual void visibleIconAd()
 	{
-		((AndroidJavaObject) plugin).CallStatic("visibleIconAd", new object[]{ activity});
+		plugin.CallStatic("visibleIconAd", new object[]{ activity});
 	}
 
 	public virtual void Main()
