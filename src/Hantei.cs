@@ -27,7 +27,7 @@ public class Hantei : MonoBehaviour
 		if (col.tag == "enemy")
 		{
 			CRCchash.enemys[CRCchash.count] = col.gameObject;
-			CRCchash.count = CRCchash.countUp((int) CRCchash.count, (int) CRCchash.arrayMax);
+			CRCchash.count = CRCchash.countUp(CRCchash.count, CRCchash.arrayMax);
 		}
 	}
 
@@ -47,15 +47,15 @@ public class Hantei : MonoBehaviour
 	{
 		if (CRCchash.enemys[CRCchash.targetNo] != null)
 		{
-			enemyAtk((GameObject) CRCchash.enemys[CRCchash.targetNo]);
+			enemyAtk(CRCchash.enemys[CRCchash.targetNo]);
 			CRCchash.enemys[CRCchash.targetNo] = null;
-			CRCchash.targetNo = CRCchash.countUp((int) CRCchash.targetNo, (int) CRCchash.arrayMax);
+			CRCchash.targetNo = CRCchash.countUp(CRCchash.targetNo, CRCchash.arrayMax);
 		}
 	}
 
 	public virtual void enemyAtk(GameObject m_obj)
 	{
-		byte ram = (byte) UnityEngine.Random.Range(1, 4);
+		int ram = UnityEngine.Random.Range(1, 4);
 		if (ram == 1)
 		{
 			m_obj.animation.Play("punch");
